@@ -53,8 +53,8 @@ namespace WaxLibTest
 		public void AttachToIE()
 		{
 			// The attach test needs an already open window titled "Test page 1", so the page is
-			// opened outside the test manager through the shell's default handler.
-			System.Diagnostics.Process.Start(Path.Combine(Environment.CurrentDirectory, "testpage1.htm"));
+			// opened outside the test manager in a window of its own.
+			new IE(Path.Combine(Environment.CurrentDirectory, "testpage1.htm"));
 			// Gives the browser time to load the page and set its title before the attach searches
 			// for it; a slower machine may need longer.
 			Thread.Sleep(2000);
