@@ -61,9 +61,9 @@ namespace Wax.Runner
             listProperties.BeginUpdate();
             listProperties.Items.Clear();
             listProperties.Items.Add(new ListViewItem(new[] { "Command Id", command.Id }));
-            listProperties.Items.Add(new ListViewItem(new[] {"Command type", command.CommandType.ToString()}));
+            listProperties.Items.Add(new ListViewItem(new[] {"Command type", command.Type.ToString()}));
             listProperties.Items.Add(new ListViewItem(new[] { "Command arguments", GetCommandArgs(command.Arguments) }));
-            listProperties.Items.Add(new ListViewItem(new[] {"Find method", command.FindMethod.MethodType.ToString()}));
+            listProperties.Items.Add(new ListViewItem(new[] {"Find method", command.FindMethod.Type.ToString()}));
             listProperties.Items.Add(new ListViewItem(new[] {"Find arguments", GetCommandArgs(command.FindMethod.Arguments)}));
             listProperties.EndUpdate();
         }
