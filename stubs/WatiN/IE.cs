@@ -42,7 +42,18 @@ namespace WatiN.Core
             options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-quic",
                 "--no-first-run", "--disable-background-networking", "--disable-component-update",
                 "--disable-sync", "--host-resolver-rules=MAP * ~NOTFOUND , EXCLUDE localhost");
-            driver = new ChromeDriver(service, options);
+            // Selenium prints each failed poll of the starting driver to the console; those lines
+            // are dropped.
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                driver = new ChromeDriver(service, options);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
             lock (openWindows)
             {
                 openWindows.Add(this);
