@@ -1,0 +1,55 @@
+// Stand-in for the SharePoint server object model (no registry serves it): a web, a folder of
+// list files.
+using System;
+using System.IO;
+using System.Xml.Linq;
+
+namespace Microsoft.SharePoint
+{
+    public class SPWeb : IDisposable
+    {
+        private readonly SPListCollection lists;
+
+        internal SPWeb(string folder)
+        {
+            lists = new SPListCollection(folder);
+        }
+
+        public SPListCollection Lists
+        {
+            get { return lists; }
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class SPListCollection
+    {
+        private readonly string folder;
+
+        internal SPListCollection(string folder)
+        {
+            this.folder = folder;
+        }
+
+        /// <summary>
+        /// The list of that title, read from the file Title.xml.
+        /// </summary>
+        /// <exception cref="ArgumentException">The web has no such list.</exception>
+        public SPList this[string strListName]
+        {
+            get
+            {
+                string fileName = Path.Combine(folder, strListName + ".xml");
+                if (string.IsNullOrEmpty(strListName) || strListName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
+                    || !File.Exists(fileName))
+                {
+                    throw new ArgumentException("List '" + strListName + "' does not exist at site with URL '" + folder + "'.");
+                }
+                return new SPList(XElement.Load(fileName));
+            }
+        }
+    }
+}
