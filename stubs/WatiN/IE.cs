@@ -25,10 +25,6 @@ namespace WatiN.Core
             AppDomain.CurrentDomain.DomainUnload += CloseAll;
         }
 
-        public IE() : this("about:blank")
-        {
-        }
-
         public IE(string url)
         {
             ChromeDriverService service = ChromeDriverService.CreateDefaultService();
