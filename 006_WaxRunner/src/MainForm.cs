@@ -55,7 +55,14 @@ namespace Wax.Runner
         {
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                OpenFile(openFileDialog.FileName);
+                try
+                {
+                    OpenFile(openFileDialog.FileName);
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show(this, exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
