@@ -19,9 +19,9 @@ public class ImageFeed : MediaRssHttpHandlerBase
             {
                 if (list == null)
                 {
-                    // The list is resolved once from the "listId" request parameter and then
-                    // reused for the channel and every item.
-                    list = SPContext.Current.Web.Lists[Context.Request.Params["listId"]];
+                    // The list is resolved once from the "listId" request parameter, the list's ID,
+                    // and then reused for the channel and every item.
+                    list = SPContext.Current.Web.Lists[new Guid(Context.Request.Params["listId"])];
                 }
                 return list;
             }
@@ -59,7 +59,7 @@ public class ImageFeed : MediaRssHttpHandlerBase
             {
                 MediaRssItem rssItem = new MediaRssItem();
                 rssItem.Title = item.Title;
-                rssItem.Description = item.Fields["Description"].ToString();
+                rssItem.Description = Convert.ToString(item["Description"], CultureInfo.InvariantCulture);
                 rssItem.Link = Site.MakeFullUrl(item.Url);
                 rssItem.Content = new MediaRssContent();
                 rssItem.Content.Type = "image/png";

@@ -54,7 +54,7 @@ namespace ImageFeedTest
 		[Test]
 		public void ImageFeed()
 		{
-			XElement channel = XDocument.Parse(Get("ImageFeed.ashx?listId=Pictures")).Root.Element("channel");
+			XElement channel = XDocument.Parse(Get("ImageFeed.ashx?listId=c810420a-137f-4bdc-8f62-0022a9487387")).Root.Element("channel");
 			Assert.AreEqual("Pictures", channel.Element("title").Value);
 			XElement[] items = channel.Elements("item").ToArray();
 			Assert.AreEqual(3, items.Length);

@@ -30,28 +30,5 @@ namespace Microsoft.SharePoint
         {
             get { return (string)this["Url"]; }
         }
-
-        public SPItemFieldCollection Fields
-        {
-            get { return new SPItemFieldCollection(this); }
-        }
-    }
-
-    /// <summary>
-    /// The fields of one item; a field's ToString gives the item's value.
-    /// </summary>
-    public class SPItemFieldCollection
-    {
-        private readonly SPListItem item;
-
-        internal SPItemFieldCollection(SPListItem item)
-        {
-            this.item = item;
-        }
-
-        public object this[string strDisplayName]
-        {
-            get { return item[strDisplayName]; }
-        }
     }
 }

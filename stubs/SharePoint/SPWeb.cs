@@ -51,5 +51,25 @@ namespace Microsoft.SharePoint
                 return new SPList(XElement.Load(fileName));
             }
         }
+
+        /// <summary>
+        /// The list whose file has that ID on its root.
+        /// </summary>
+        /// <exception cref="ArgumentException">The web has no such list.</exception>
+        public SPList this[Guid uniqueID]
+        {
+            get
+            {
+                foreach (string fileName in Directory.GetFiles(folder, "*.xml"))
+                {
+                    XElement element = XElement.Load(fileName);
+                    if ((Guid?)element.Attribute("ID") == uniqueID)
+                    {
+                        return new SPList(element);
+                    }
+                }
+                throw new ArgumentException("List '" + uniqueID + "' does not exist at site with URL '" + folder + "'.");
+            }
+        }
     }
 }
