@@ -81,10 +81,8 @@ namespace KpiFrame {
             MethodInfo methodInfo = valueType.GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             while (methodInfo == null && valueType.BaseType != null) {
                 valueType = valueType.BaseType;
-                // Base levels only match parameterless methods, while the first level matches by
-                // name alone and throws if the name is overloaded.
-                methodInfo = valueType.GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly,
-                                                 null, Type.EmptyTypes, null);
+                // Each level matches by name alone and throws if the name is overloaded.
+                methodInfo = valueType.GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             }
 
             if (methodInfo == null) {

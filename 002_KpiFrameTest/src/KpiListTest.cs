@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using KpiFrame;
 using KpiFrame.Model;
+using KpiFrame.Provider;
 using KpiFrame.Sharepoint;
 using NUnit.Framework;
 
@@ -38,6 +40,9 @@ namespace KpiFrameTest
 						Color symbol = image.GetPixel(308, 117 + row * 30);
 						Assert.AreEqual(row < 3, symbol.R > 200 && symbol.G > 150 && symbol.B < 160, "Row " + row + ": " + symbol);
 					}
+					// The border is 2.5 pixels wide: two pixels below the apex is still border.
+					Color border = image.GetPixel(308, 107);
+					Assert.IsTrue(border.R > 200 && border.G < 130, "No wide border: " + border);
 				}
 			}
 		}
@@ -52,17 +57,21 @@ namespace KpiFrameTest
 			{
 				Exception exception = Assert.Catch(() => list.InnerList.ToString());
 				Assert.AreEqual("KpiApplicationException", exception.GetType().Name);
-				list.Connect();
-				Assert.Throws<ListDefinitionException>(() => list.Values.ToString());
+				Assert.Throws<ListDefinitionException>(() => list.Connect());
 			}
 		}
 
 		/// <summary>
-		/// The not-found paths of ReflectionUtility each throw their own exception.
+		/// ReflectionUtility finds a method with arguments on a base type, and its not-found paths
+		/// each throw their own exception.
 		/// </summary>
 		[Test]
-		public void ReflectionUtilityNotFound()
+		public void ReflectionUtilityLookups()
 		{
+			ListServiceProvider provider = new SharePointListService();
+			ReflectionUtility.InvokeMethod(provider, "Initialize", new object[] { "Kpis", new NameValueCollection() });
+			Assert.AreEqual("Kpis", provider.Name);
+
 			object instance = new Kpi("Sales", 100, 120);
 			Assert.Throws<FieldNotFoundException>(() => ReflectionUtility.SetPrivateFieldValue("missing", instance, 1));
 			Assert.Throws<FieldNotFoundException>(() => ReflectionUtility.GetFieldValue(instance, "missing"));

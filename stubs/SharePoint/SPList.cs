@@ -1,5 +1,7 @@
 // Stand-in for the SharePoint server object model (no registry serves it): a list read from an
-// XML element whose attributes are the list's properties and whose child elements are its items.
+// XML element whose attributes are the list's properties and whose child elements are its items,
+// which can be read only while the list's web is open.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,12 +12,12 @@ namespace Microsoft.SharePoint
     public class SPList
     {
         private readonly XElement element;
-        private readonly List<SPListItem> items;
+        private readonly SPWeb web;
 
-        internal SPList(XElement element)
+        internal SPList(XElement element, SPWeb web)
         {
             this.element = element;
-            items = element.Elements().Select(item => new SPListItem(item)).ToList();
+            this.web = web;
         }
 
         public string Title
@@ -38,12 +40,21 @@ namespace Microsoft.SharePoint
         /// </summary>
         public SPFieldCollection Fields
         {
-            get { return new SPFieldCollection(element.Elements().Attributes().Select(attribute => attribute.Name.LocalName)); }
+            get { return new SPFieldCollection(Elements().Attributes().Select(attribute => attribute.Name.LocalName)); }
         }
 
         public IEnumerable Items
         {
-            get { return items; }
+            get { return Elements().Select(item => new SPListItem(item)).ToList(); }
+        }
+
+        private IEnumerable<XElement> Elements()
+        {
+            if (web.IsDisposed)
+            {
+                throw new InvalidOperationException("The web of list '" + Title + "' is disposed.");
+            }
+            return element.Elements();
         }
     }
 

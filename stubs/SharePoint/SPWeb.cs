@@ -9,10 +9,16 @@ namespace Microsoft.SharePoint
     public class SPWeb : IDisposable
     {
         private readonly SPListCollection lists;
+        private bool disposed;
 
         internal SPWeb(string folder)
         {
-            lists = new SPListCollection(folder);
+            lists = new SPListCollection(this, folder);
+        }
+
+        internal bool IsDisposed
+        {
+            get { return disposed; }
         }
 
         public SPListCollection Lists
@@ -22,15 +28,18 @@ namespace Microsoft.SharePoint
 
         public void Dispose()
         {
+            disposed = true;
         }
     }
 
     public class SPListCollection
     {
+        private readonly SPWeb web;
         private readonly string folder;
 
-        internal SPListCollection(string folder)
+        internal SPListCollection(SPWeb web, string folder)
         {
+            this.web = web;
             this.folder = folder;
         }
 
@@ -48,7 +57,7 @@ namespace Microsoft.SharePoint
                 {
                     throw new ArgumentException("List '" + strListName + "' does not exist at site with URL '" + folder + "'.");
                 }
-                return new SPList(XElement.Load(fileName));
+                return new SPList(XElement.Load(fileName), web);
             }
         }
 
@@ -65,7 +74,7 @@ namespace Microsoft.SharePoint
                     XElement element = XElement.Load(fileName);
                     if ((Guid?)element.Attribute("ID") == uniqueID)
                     {
-                        return new SPList(element);
+                        return new SPList(element, web);
                     }
                 }
                 throw new ArgumentException("List '" + uniqueID + "' does not exist at site with URL '" + folder + "'.");

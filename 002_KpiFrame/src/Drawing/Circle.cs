@@ -26,10 +26,9 @@ namespace KpiFrame.Drawing
         {
             Radius = radius;
 
-            // Width and Height hold the radius, not the diameter, so a radius of 10 gives a 10 by
-            // 10 bounds while the drawn circle spans 20.
-            Width = (int)Radius;
-            Height = (int)Radius;
+            // Width and Height hold the diameter, the bounds of the drawn circle.
+            Width = (int)Diameter;
+            Height = (int)Diameter;
         }
         #endregion
         #region [==== Methods ====]

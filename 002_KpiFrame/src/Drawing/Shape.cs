@@ -247,7 +247,7 @@ namespace KpiFrame.Drawing {
 			GraphicsState originalState = Graphics.Save();
 			if (Angle != 0)
 			{
-				var matrix = new Matrix();
+				using var matrix = new Matrix();
 				// Rotates about the centre so the shape turns in place; a 45-degree square becomes
 				// a diamond.
 				matrix.RotateAt(Angle, Center);
@@ -271,9 +271,10 @@ namespace KpiFrame.Drawing {
 		protected virtual void DrawBorder()
 		{
 			if (BorderColor.IsEmpty) return;
-			using (var pen = new Pen(BorderColor))
+			using (var pen = new Pen(BorderColor, BorderWidth))
+			using (GraphicsPath path = GetShapePath())
 			{
-				Graphics.DrawPath(pen, GetShapePath());
+				Graphics.DrawPath(pen, path);
 			}
 		}
 
@@ -285,8 +286,9 @@ namespace KpiFrame.Drawing {
 			// FillColor defaults to Color.Empty, which is transparent, so an unset fill paints
 			// nothing.
 			using (Brush brush = new SolidBrush(FillColor))
+			using (GraphicsPath path = GetShapePath())
 			{
-				Graphics.FillPath(brush, GetShapePath());
+				Graphics.FillPath(brush, path);
 			}
 
 			FillGradient();
@@ -303,14 +305,14 @@ namespace KpiFrame.Drawing {
 		{
 			// The gradient is drawn only when both end colours are set.
 			if (FillStartColor.IsEmpty || FillEndColor.IsEmpty) return;
-			GraphicsPath path = GetGradientPath();
-			GraphicsPath shapePath = GetShapePath();
+			using GraphicsPath path = GetGradientPath();
+			using GraphicsPath shapePath = GetShapePath();
 			using (var brush = new PathGradientBrush(path))
 			{
 				brush.CenterColor = FillStartColor;
 				brush.SurroundColors = new[] { FillEndColor };
 
-				var region = new Region(shapePath);
+				using var region = new Region(shapePath);
 				// Clipping to the shape path keeps the gradient ellipse from spilling outside the
 				// outline.
 				region.Intersect(path);

@@ -162,9 +162,9 @@ namespace KpiFrame.Model {
         }
 
         private void DrawText(string text) {
-            // Font and brush are created again for every row and disposed straight away.
+            // Font, format and brush are created again for every row and disposed straight away.
             using (var font = new Font(fontName, fontSize, FontStyle.Regular)) {
-                var stringFormat = new StringFormat
+                using var stringFormat = new StringFormat
                 {
                     Alignment = StringAlignment.Near,
                     LineAlignment = StringAlignment.Near

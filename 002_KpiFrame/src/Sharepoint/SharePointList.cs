@@ -14,7 +14,8 @@ namespace KpiFrame.Sharepoint {
 
     #endregion
     /// <summary>
-    /// Wraps a list from the site and turns its items into Kpi values on first access.
+    /// Wraps a list from the site and turns its items into Kpi values when it is made, while the
+    /// site and web that hold the list are still open.
     /// </summary>
     [CLSCompliant(false)]
     public class SharePointList : IList {
@@ -41,6 +42,7 @@ namespace KpiFrame.Sharepoint {
 
         public SharePointList(SPList list) {
             this.list = list;
+            Initialize();
         }
 
         #endregion
@@ -54,7 +56,7 @@ namespace KpiFrame.Sharepoint {
 
         public IList<KpiFrame.Model.Kpi> KpiValues {
             get {
-                // Built lazily only once; later changes to the list are not picked up by this
+                // Built only once; later changes to the list are not picked up by this
                 // instance.
                 if (kpiValues == null) {
                     Initialize();
@@ -68,7 +70,7 @@ namespace KpiFrame.Sharepoint {
 
         #region Methods
         private void Initialize() {
-            kpiValues = new List<KpiFrame.Model.Kpi>();
+            var values = new List<KpiFrame.Model.Kpi>();
 
             foreach (string field in requiredFields) {
                 bool containsField = list.Fields.ContainsField(field);
@@ -108,8 +110,11 @@ namespace KpiFrame.Sharepoint {
                     Status = status
                 };
 
-                kpiValues.Add(kpiValue);
+                values.Add(kpiValue);
             }
+
+            // Set only once every value is read, so a failed read is not taken for an empty list.
+            kpiValues = values;
         }
         #endregion
     }

@@ -13,8 +13,8 @@ namespace KpiFrame.Sharepoint
             using (SPSite site = new SPSite(siteUri.ToString()))
             using (SPWeb web = site.OpenWeb(relativeWebUrl))
             {
-                // The site and web are disposed on return, so the wrapper must not depend on them
-                // staying open.
+                // The site and web are disposed on return, so the wrapper reads the list's values
+                // as it is made.
                 return new SharePointList(web.Lists[listName]);
             }
         }
