@@ -201,8 +201,9 @@ namespace Wax.Runner
                 var error = listErrors.SelectedItems[0].Tag as TestError;
                 if (error != null)
                 {
-                    var exceptionDialog = new ExceptionDialog(error);
-                    // Modal, with this panel as owner. The call blocks until the dialog closes.
+                    using var exceptionDialog = new ExceptionDialog(error);
+                    // Modal, with this panel as owner. The call blocks until the dialog closes; the
+                    // dialog is then disposed.
                     exceptionDialog.ShowDialog(this);
                 }
             }
