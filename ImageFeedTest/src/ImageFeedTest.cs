@@ -11,7 +11,7 @@ using NUnit.Framework;
 namespace ImageFeedTest
 {
 	/// <summary>
-	/// NUnit tests of the web site in 001_part, served as hosting/start-site serves it.
+	/// NUnit tests of the web site in ImageFeed, served as hosting/start-site serves it.
 	/// </summary>
 	[TestFixture]
 	public class ImageFeedTest
@@ -24,7 +24,7 @@ namespace ImageFeedTest
 		[TestFixtureSetUp]
 		public void StartSite()
 		{
-			string site = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "../001_part"));
+			string site = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "../ImageFeed"));
 			fastCgiServer = Start("fastcgi-mono-server4", "/applications=/:. /socket=tcp:127.0.0.1:9000", site);
 			webServer = Start("nginx", string.Format("-p {0}/ -c {0}/../hosting/nginx.conf", site), site);
 			for (int attempt = 0; attempt < 50; attempt++)
