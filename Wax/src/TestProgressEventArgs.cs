@@ -33,7 +33,7 @@ namespace Wax
 		/// </summary>
 		public int PercentComplete
 		{
-			get { return checked((int)(((float)NumberOfCompletedSteps / (float)TotalNumberOfSteps) * 100)); }
+			get { return checked((int)(((float)NumberOfCompletedSteps / TotalNumberOfSteps) * 100)); }
 		}	
     }
 }

@@ -100,10 +100,10 @@ namespace Wax.Runner
             var testNode = new TreeNode();
             testNode.Tag = test;
             testNodeLookup.Add(test, testNode);
-            string nodes = test.Commands.Count == 1 ? "test" : "tests";
+            string noun = test.Commands.Count == 1 ? "test" : "tests";
             // An Id of "Login" with 3 commands gives "Login (3 tests)", and with 1 command gives
             // "Login (1 test)".
-            testNode.Text = string.Format("{0} ({1} {2})", test.Id, test.Commands.Count, nodes);
+            testNode.Text = string.Format("{0} ({1} {2})", test.Id, test.Commands.Count, noun);
             foreach (Command command in test.Commands)
             {
                 AddCommandNode(testNode, command);

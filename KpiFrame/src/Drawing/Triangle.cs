@@ -41,8 +41,8 @@ namespace KpiFrame.Drawing {
 			// The ellipse is shifted left by 30% and down by 10%, which puts the bright gradient
 			// centre off-centre inside the triangle.
 			path.AddEllipse(X - Width * 0.3f, Y + Height * 0.1f,
-									 (float)Width,
-									 (float)Height);
+									 Width,
+									 Height);
 			return path;
 		}
 		#endregion

@@ -73,8 +73,7 @@ namespace KpiFrame.Sharepoint {
             var values = new List<KpiFrame.Model.Kpi>();
 
             foreach (string field in requiredFields) {
-                bool containsField = list.Fields.ContainsField(field);
-                if (!containsField) {
+                if (!list.Fields.ContainsField(field)) {
                     throw new ListDefinitionException(String.Format(CultureInfo.CurrentCulture, "Field {0} not defined in the list {1}", field, list.Title));
                 }
             }
